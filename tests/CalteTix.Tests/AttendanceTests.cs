@@ -49,7 +49,8 @@ namespace CalteTix.Tests
 
             ListDay(new DateTime(2025, 2, 1));
 
-            Assert.Equal(new[] { 201, 202 }, GridIds());
+            Assert.Equal(new[] { 201, 202 }, Get<DataGridView>("dataGridView1").Rows.Cast<DataGridViewRow>()
+                .Where(row => !row.IsNewRow).Select(row => (int)row.Cells[0].Value));
         }
 
         [Fact]
@@ -89,7 +90,7 @@ namespace CalteTix.Tests
             Open();
             ListDay(new DateTime(2025, 4, 1));
 
-            Click(0, 0);
+            Raise(Get<DataGridView>("dataGridView1"), "OnCellClick", new DataGridViewCellEventArgs(0, 0));
 
             Assert.Equal("401", Get<TextBox>("txtID").Text);
             Assert.Equal("Name401", Get<TextBox>("txtEName").Text);
@@ -253,17 +254,6 @@ namespace CalteTix.Tests
         {
             Get<TextBox>("txtID").Text = id;
             Raise(Get<TextBox>("txtID"), "OnLeave", EventArgs.Empty);
-        }
-
-        void Click(int column, int row)
-        {
-            Raise(Get<DataGridView>("dataGridView1"), "OnCellClick", new DataGridViewCellEventArgs(column, row));
-        }
-
-        int[] GridIds()
-        {
-            return Get<DataGridView>("dataGridView1").Rows.Cast<DataGridViewRow>()
-                .Where(row => !row.IsNewRow).Select(row => (int)row.Cells[0].Value).ToArray();
         }
 
         static void Raise(Control control, string method, EventArgs e)
