@@ -52,12 +52,12 @@ namespace CalteTix
                 // grid row is picked.
                 btnInsert.Enabled = true;
                 objCon.Open();
-                string strCmd = "select * from Emp_Attendence where ID=" + Convert.ToInt32(txtID.Text) + "";
-                SqlCommand cmd = new SqlCommand(strCmd, objCon);
-
-                SqlDataReader dr = cmd.ExecuteReader();
                 try
                 {
+                    string strCmd = "select * from Emp_Attendence where ID=" + Convert.ToInt32(txtID.Text) + "";
+                    SqlCommand cmd = new SqlCommand(strCmd, objCon);
+
+                    SqlDataReader dr = cmd.ExecuteReader();
                     if (dr.Read())
                     {
                         txtID.Text = dr["ID"].ToString();
@@ -68,7 +68,7 @@ namespace CalteTix
                         dtDate.Text = dr["Sys_Date"].ToString();
                         dtTime.Text = dr["Sys_Time"].ToString();
 
-                        byte[] data = (byte[])dr["EImage"];
+                        byte[] data = dr["EImage"] as byte[];
                         if (data == null)
                             picEmpView.Image = null;
                         else
@@ -162,8 +162,9 @@ namespace CalteTix
                 objCom.Parameters.AddWithValue("@ID", ID);
 
 
-                MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 objCom.ExecuteNonQuery();
+                objCon.Close();
+                MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 dataGridView1.Update();
                 this.Close();
             }
@@ -188,8 +189,9 @@ namespace CalteTix
                 objCom.Parameters.AddWithValue("@ID", ID);
 
 
-                MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 objCom.ExecuteNonQuery();
+                objCon.Close();
+                MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 dataGridView1.Update();
                 this.Close();
             }
@@ -213,8 +215,9 @@ namespace CalteTix
                 objCom.Parameters.AddWithValue("@ID", ID);
 
 
-                MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 objCom.ExecuteNonQuery();
+                objCon.Close();
+                MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 dataGridView1.Update();
                 this.Close();
             }
@@ -238,8 +241,9 @@ namespace CalteTix
                 objCom.Parameters.AddWithValue("@ID", ID);
 
 
-                MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 objCom.ExecuteNonQuery();
+                objCon.Close();
+                MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 dataGridView1.Update();
                 this.Close();
             }
@@ -269,8 +273,8 @@ namespace CalteTix
                     objCom.Parameters.AddWithValue("@ID", ID);
 
 
-                    MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     objCom.ExecuteNonQuery();
+                    MessageBox.Show("ID Updated:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     dataGridView1.Update();
 
@@ -279,6 +283,7 @@ namespace CalteTix
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return;
                 }
                 finally
                 {
@@ -415,14 +420,16 @@ namespace CalteTix
                     MemoryStream stream = new MemoryStream();
                     // The image is saved in its own RawFormat, so the stored bytes keep the format
                     // it was loaded in, and txtID_Leave can read them back with Image.FromStream.
-                    // Only a successful ID lookup fills picEmpView, so an insert needs one first.
-                    picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
-                    byte[] data = stream.GetBuffer();
+                    // Only a successful ID lookup fills picEmpView; without a photo EImage is NULL.
+                    if (picEmpView.Image != null)
+                        picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
+                    byte[] data = stream.ToArray();
                     SqlParameter param = new SqlParameter("@EImage", SqlDbType.Image);
-                    param.Value = data;
+                    param.Value = data.Length == 0 ? (object)DBNull.Value : data;
                     objCom.Parameters.Add(param);
 
                     objCom.ExecuteNonQuery();
+                    objCon.Close();
                     MessageBox.Show("ID Insert:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     dataGridView1.Update();
@@ -455,13 +462,15 @@ namespace CalteTix
                     objCom.Parameters.AddWithValue("@Sys_Time", Convert.ToString(Sys_Time));
 
                     MemoryStream stream = new MemoryStream();
-                    picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
-                    byte[] data = stream.GetBuffer();
+                    if (picEmpView.Image != null)
+                        picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
+                    byte[] data = stream.ToArray();
                     SqlParameter param = new SqlParameter("@EImage", SqlDbType.Image);
-                    param.Value = data;
+                    param.Value = data.Length == 0 ? (object)DBNull.Value : data;
                     objCom.Parameters.Add(param);
 
                     objCom.ExecuteNonQuery();
+                    objCon.Close();
                     MessageBox.Show("ID Insert:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     dataGridView1.Update();
@@ -493,13 +502,15 @@ namespace CalteTix
                 objCom.Parameters.AddWithValue("@Sys_Time", Convert.ToString(Sys_Time));
 
                 MemoryStream stream = new MemoryStream();
-                picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
-                byte[] data = stream.GetBuffer();
+                if (picEmpView.Image != null)
+                    picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
+                byte[] data = stream.ToArray();
                 SqlParameter param = new SqlParameter("@EImage", SqlDbType.Image);
-                param.Value = data;
+                param.Value = data.Length == 0 ? (object)DBNull.Value : data;
                 objCom.Parameters.Add(param);
 
                 objCom.ExecuteNonQuery();
+                objCon.Close();
                 MessageBox.Show("ID Insert:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 dataGridView1.Update();
@@ -531,13 +542,15 @@ namespace CalteTix
                 objCom.Parameters.AddWithValue("@Sys_Time", Convert.ToString(Sys_Time));
 
                 MemoryStream stream = new MemoryStream();
-                picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
-                byte[] data = stream.GetBuffer();
+                if (picEmpView.Image != null)
+                    picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
+                byte[] data = stream.ToArray();
                 SqlParameter param = new SqlParameter("@EImage", SqlDbType.Image);
-                param.Value = data;
+                param.Value = data.Length == 0 ? (object)DBNull.Value : data;
                 objCom.Parameters.Add(param);
 
                 objCom.ExecuteNonQuery();
+                objCon.Close();
                 MessageBox.Show("ID Insert:" + txtID.Text, "Successfull:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 dataGridView1.Update();
 
@@ -572,10 +585,11 @@ namespace CalteTix
                     objCom.Parameters.AddWithValue("@Sys_Time", Sys_Time);
 
                     MemoryStream stream = new MemoryStream();
-                    picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
-                    byte[] data = stream.GetBuffer();
+                    if (picEmpView.Image != null)
+                        picEmpView.Image.Save(stream, picEmpView.Image.RawFormat);
+                    byte[] data = stream.ToArray();
                     SqlParameter param = new SqlParameter("@EImage", SqlDbType.Image);
-                    param.Value = data;
+                    param.Value = data.Length == 0 ? (object)DBNull.Value : data;
                     objCom.Parameters.Add(param);
 
                     objCom.ExecuteNonQuery();
@@ -589,6 +603,7 @@ namespace CalteTix
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return;
                 }
                 finally
                 {

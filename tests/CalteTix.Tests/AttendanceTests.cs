@@ -73,10 +73,11 @@ namespace CalteTix.Tests
         }
 
         [Fact]
-        public void LookUp_UnknownIdShowsAnErrorAndAnEmptyIdDoesNoLookup()
+        public void LookUp_NonNumericOrUnknownIdShowsAnErrorAndAnEmptyIdDoesNoLookup()
         {
             Open();
 
+            Assert.Equal("Input string was not in a correct format.", WithMessageBox(() => LookUp("abc")));
             Assert.Equal("Records does not exists", WithMessageBox(() => LookUp("999")));
             Assert.Equal("", Get<TextBox>("txtEName").Text);
 
@@ -169,6 +170,21 @@ namespace CalteTix.Tests
             Assert.Equal("07:45:00", row["Sys_Time"]);
             Assert.Equal(new Size(4, 3), Image.FromStream(new MemoryStream((byte[])row["EImage"])).Size);
             Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void Insert_ForAnUnknownIdAddsTheRowWithoutAPhoto()
+        {
+            Open();
+            WithMessageBox(() => LookUp("602"));
+            Get<TextBox>("txtStatus").Text = "Absent";
+            Get<DateTimePicker>("dtDate").Value = new DateTime(2025, 6, 3);
+
+            Assert.Equal("ID Insert:602", WithMessageBox(Get<Button>("btnInsert").PerformClick));
+
+            DataRow row = Row(602, "2025-06-03");
+            Assert.Equal("Absent", row["Status"]);
+            Assert.Equal(DBNull.Value, row["EImage"]);
         }
 
         [Fact]
