@@ -43,7 +43,7 @@ namespace CalteTix
         /// </summary>
         private void txtID_Leave(object sender, EventArgs e)
         {
-            if (txtID.Text == Convert.ToString(""))
+            if (txtID.Text == "")
             {
             }
             else
@@ -135,7 +135,7 @@ namespace CalteTix
             // Status is compared exactly and case-sensitively against the autocomplete words.
             // Present, a typo or an empty box all fall to the last branch, which is the only one
             // that stores the picked time.
-            if (txtStatus.Text == Convert.ToString("Absent"))
+            if (txtStatus.Text == "Absent")
             {
                 txtStatus.ForeColor = Color.Red;
                 string ID;
@@ -168,7 +168,7 @@ namespace CalteTix
                 dataGridView1.Update();
                 this.Close();
             }
-            else if (txtStatus.Text == Convert.ToString("Leave"))
+            else if (txtStatus.Text == "Leave")
             {
                 string ID;
                 string Sys_Date;
@@ -195,7 +195,7 @@ namespace CalteTix
                 dataGridView1.Update();
                 this.Close();
             }
-            else if (txtStatus.Text == Convert.ToString("Holiday"))
+            else if (txtStatus.Text == "Holiday")
             {
                 txtStatus.ForeColor = Color.Red;
                 string ID;
@@ -221,7 +221,7 @@ namespace CalteTix
                 dataGridView1.Update();
                 this.Close();
             }
-            else if (txtStatus.Text == Convert.ToString("Friday"))
+            else if (txtStatus.Text == "Friday")
             {
                 txtStatus.ForeColor = Color.Red;
                 string ID;
@@ -334,18 +334,18 @@ namespace CalteTix
 
             // Friday and Holiday have no branch here, so the colour left from the previous row
             // stays.
-            if (txtStatus.Text == Convert.ToString("Absent"))
+            if (txtStatus.Text == "Absent")
             {
                 txtStatus.ForeColor = Color.Red;
                 
             }
-            else if (txtStatus.Text == Convert.ToString("Leave"))
+            else if (txtStatus.Text == "Leave")
             {
                 txtStatus.ForeColor = Color.Turquoise;
 
             }
            
-            else if (txtStatus.Text == Convert.ToString("Present"))
+            else if (txtStatus.Text == "Present")
             {
                 txtStatus.ForeColor = Color.Green;
 
@@ -390,7 +390,7 @@ namespace CalteTix
 
         private void btnInsert_Click(object sender, EventArgs e)
         {
-            if (txtStatus.Text == Convert.ToString("Absent"))
+            if (txtStatus.Text == "Absent")
             {
                     txtStatus.ForeColor = Color.Red;
                     objCon.Open();
@@ -436,7 +436,7 @@ namespace CalteTix
 
                     this.Close();
             }
-            else if (txtStatus.Text == Convert.ToString("Leave"))
+            else if (txtStatus.Text == "Leave")
             {
                     txtStatus.ForeColor = Color.Yellow;
 
@@ -477,7 +477,7 @@ namespace CalteTix
 
                     this.Close();
             }
-            else if (txtStatus.Text == Convert.ToString("Friday"))
+            else if (txtStatus.Text == "Friday")
             {
                 txtStatus.ForeColor = Color.Red;
                 objCon.Open();
@@ -517,7 +517,7 @@ namespace CalteTix
 
                 this.Close();
             }
-            else if (txtStatus.Text == Convert.ToString("Holiday"))
+            else if (txtStatus.Text == "Holiday")
             {
                 txtStatus.ForeColor = Color.Red;
                 objCon.Open();
