@@ -124,8 +124,8 @@ namespace CalteTix
             txtWorkDet.Clear();
 
             picEmpView.Image = null;
-            dtDate.Value = DateTime.Today.AddYears(0);
-            dtDatePar.Value = DateTime.Today.AddYears(0);
+            dtDate.Value = DateTime.Today;
+            dtDatePar.Value = DateTime.Today;
             // Resets both date pickers to today and the time picker to the current time.
             dtTime.Value = DateTime.Now;
         }
@@ -302,8 +302,8 @@ namespace CalteTix
             txtWorkDet.Clear();
 
             picEmpView.Image = null;
-            dtDate.Value = DateTime.Today.AddYears(0);
-            dtDatePar.Value = DateTime.Today.AddYears(0);
+            dtDate.Value = DateTime.Today;
+            dtDatePar.Value = DateTime.Today;
             dtTime.Value = DateTime.Now;
         }
 
@@ -376,7 +376,7 @@ namespace CalteTix
 
                 // The grid shows the DefaultView of tbl, and its column order is what
                 // dataGridView1_CellClick relies on.
-                dataGridView1.DataSource = (objDset.Tables["tbl"].DefaultView);
+                dataGridView1.DataSource = objDset.Tables["tbl"].DefaultView;
             }
             catch (Exception ex)
             {
@@ -620,8 +620,8 @@ namespace CalteTix
             txtWorkDet.Clear();
 
             picEmpView.Image = null;
-            dtDate.Value = DateTime.Today.AddYears(0);
-            dtDatePar.Value = DateTime.Today.AddYears(0);
+            dtDate.Value = DateTime.Today;
+            dtDatePar.Value = DateTime.Today;
             dtTime.Value = DateTime.Now;
         }
 
