@@ -124,9 +124,9 @@ namespace CalteTix
             txtWorkDet.Clear();
 
             picEmpView.Image = null;
+            // Resets both date pickers to today and the time picker to the current time.
             dtDate.Value = DateTime.Today;
             dtDatePar.Value = DateTime.Today;
-            // Resets both date pickers to today and the time picker to the current time.
             dtTime.Value = DateTime.Now;
         }
 
